@@ -67,11 +67,22 @@ namespace gxcommon.Tests
       protected static long[] InvoiceIds( IXLWorksheet sheet ) =>
          InvoiceRows( sheet ).Select( row => row.Cell( 1 ).GetValue<long>( ) ).ToArray( );
 
-      // The eight amounts of the first totals row with that label.
-      protected static double[] Totals( IXLWorksheet sheet , string label )
+      protected static IXLWorksheet Export( )
       {
-         IXLRow row = sheet.RowsUsed( ).First( r => r.Cell( 1 ).GetString( ) == label );
-         return Enumerable.Range( 2, 8 ).Select( c => row.Cell( c ).GetValue<double>( ) ).ToArray( );
+         new GeneXus.Programs.exportwwfacturaelectronicacontradocumentos( ).execute( From, To, out string file, out string error );
+         Assert.Equal( "", error );
+         return Read( file );
+      }
+
+      // The eight amounts of a row: the totals row with that label (the second one where match is 1), or from a column on.
+      protected static double[] Totals( IXLWorksheet sheet , string label , int match = 0 )
+      {
+         return Numbers( sheet.RowsUsed( ).Where( r => r.Cell( 1 ).GetString( ) == label ).ElementAt( match ), 2 );
+      }
+
+      protected static double[] Numbers( IXLRow row , int column )
+      {
+         return Enumerable.Range( column, 8 ).Select( c => row.Cell( c ).GetValue<double>( ) ).ToArray( );
       }
 
       protected static double[] Amounts( double amount ) => Enumerable.Range( 1, 8 ).Select( i => amount * i ).ToArray( );
