@@ -87,11 +87,12 @@ namespace GeneXus.Office
       public string Text { set => range.Value = value; }
       public double Number { set => range.Value = value; }
 
+      // GeneXus's empty date, DateTime.MinValue, leaves the cell blank.
       public DateTime Date
       {
          set
          {
-            range.Value = value;
+            range.Value = value == DateTime.MinValue ? Blank.Value : value;
             if (dateFormat != null)
                range.Style.NumberFormat.Format = dateFormat;
          }
