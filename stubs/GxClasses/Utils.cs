@@ -16,7 +16,7 @@ namespace GeneXus.Utils
       public static string RTrim(string s) => s.TrimEnd();
 
       // Trailing blanks don't count, as in a CHAR column.
-      public static int StrCmp(string left, string right) => string.CompareOrdinal(left.TrimEnd(), right.TrimEnd());
+      public static int StrCmp(string left, string right) => string.CompareOrdinal(RTrim(left), RTrim(right));
 
       // The number with the given decimals, right-aligned in length characters.
       public static string Str(decimal value, int length, int decimals)

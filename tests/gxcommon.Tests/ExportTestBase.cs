@@ -74,12 +74,13 @@ namespace gxcommon.Tests
          return Read( file );
       }
 
-      // The eight amounts of a row: the totals row with that label (the second one where match is 1), or from a column on.
+      // The eight amounts of the totals row with that label (the second such row where match is 1).
       protected static double[] Totals( IXLWorksheet sheet , string label , int match = 0 )
       {
          return Numbers( sheet.RowsUsed( ).Where( r => r.Cell( 1 ).GetString( ) == label ).ElementAt( match ), 2 );
       }
 
+      // The eight numbers of a row from that column on.
       protected static double[] Numbers( IXLRow row , int column )
       {
          return Enumerable.Range( column, 8 ).Select( c => row.Cell( c ).GetValue<double>( ) ).ToArray( );
