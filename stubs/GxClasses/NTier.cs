@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using GeneXus.Application;
 
@@ -136,7 +137,7 @@ namespace GeneXus.Data.NTier
       {
          DbParameter parameter = command.CreateParameter();
          parameter.ParameterName = names[position - 1].Value;
-         parameter.Value = value.ToString("yyyy-MM-dd");
+         parameter.Value = value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
          command.Parameters.Add(parameter);
       }
    }

@@ -20,6 +20,7 @@ namespace gxcommon.Tests
       protected readonly string Dir = Directory.CreateTempSubdirectory( "export" ).FullName;
       protected readonly string ConnectionString;
       readonly string previousDir = Directory.GetCurrentDirectory( );
+      readonly CultureInfo previousCulture = CultureInfo.CurrentCulture;
 
       protected ExportTestBase( )
       {
@@ -32,6 +33,7 @@ namespace gxcommon.Tests
       public void Dispose( )
       {
          Directory.SetCurrentDirectory( previousDir );
+         CultureInfo.CurrentCulture = previousCulture;
          SqliteConnection.ClearAllPools( );
          Directory.Delete( Dir, true );
       }

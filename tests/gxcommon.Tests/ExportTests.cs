@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -21,6 +22,8 @@ namespace gxcommon.Tests
          Invoice( 3, "2024-01-31", estado: "'ER'", amount: 30, emision: "2024-01-10" );
          Invoice( 4, "2023-12-31", amount: 1000 );
          Invoice( 5, "2024-02-01", amount: 1000 );
+         // A culture whose calendar is not the Gregorian one must not move the range.
+         CultureInfo.CurrentCulture = new CultureInfo( "th-TH" );
 
          new exportwwfacturaelectronicacontradocumentos( ).execute( From, To, out string file, out string error );
 

@@ -86,7 +86,7 @@ namespace gxcommon.Tests
       [Fact]
       public void TheOriginalDocumentComesFromFAIdDocCAndAnInvoiceWithoutItStillComesOut( )
       {
-         Invoice( 1, "2024-01-05", tipo: 102, original: "101, 'B', 7" );
+         Invoice( 1, "2024-01-05", tipo: 102, original: "101, 'B', 40007" );
          Invoice( 2, "2024-01-05", idDoc: false, emision: "2024-01-04" );
 
          IXLWorksheet sheet = Export( );
@@ -97,7 +97,7 @@ namespace gxcommon.Tests
          Assert.Equal( 1, row.Cell( 3 ).GetValue<int>( ) );
          Assert.Equal( "A", row.Cell( 4 ).GetString( ) );
          Assert.Equal( 101, row.Cell( 31 ).GetValue<int>( ) );
-         Assert.Equal( 7, row.Cell( 32 ).GetValue<int>( ) );
+         Assert.Equal( 40007, row.Cell( 32 ).GetValue<int>( ) );
          Assert.Equal( "B", row.Cell( 33 ).GetString( ) );
          Assert.Equal( "", sheet.Row( 3 ).Cell( 33 ).GetString( ) );
          Assert.Equal( Amounts( 1 ), Numbers( sheet.Row( 3 ), 8 ) );

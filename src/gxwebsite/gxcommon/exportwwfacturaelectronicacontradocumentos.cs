@@ -674,7 +674,7 @@ namespace GeneXus.Programs {
          P008X2_n21FEEMICdgDGISucur = new bool[] {false} ;
          P008X2_A495FEIDDocOriginalTipoCFE = new short[1] ;
          P008X2_n495FEIDDocOriginalTipoCFE = new bool[] {false} ;
-         P008X2_A497FEIDDocOriginalNro = new short[1] ;
+         P008X2_A497FEIDDocOriginalNro = new int[1] ;
          P008X2_n497FEIDDocOriginalNro = new bool[] {false} ;
          P008X2_A496FEIDDocOriginalSerie = new string[] {""} ;
          P008X2_n496FEIDDocOriginalSerie = new bool[] {false} ;
@@ -711,7 +711,7 @@ namespace GeneXus.Programs {
 
       private short A21FEEMICdgDGISucur ;
       private short A495FEIDDocOriginalTipoCFE ;
-      private short A497FEIDDocOriginalNro ;
+      private int A497FEIDDocOriginalNro ;
       private short A4FEIDDocTipoCFE ;
       private short AV56multiplicador ;
       private int AV89Random ;
@@ -890,7 +890,7 @@ namespace GeneXus.Programs {
       private bool[] P008X2_n21FEEMICdgDGISucur ;
       private short[] P008X2_A495FEIDDocOriginalTipoCFE ;
       private bool[] P008X2_n495FEIDDocOriginalTipoCFE ;
-      private short[] P008X2_A497FEIDDocOriginalNro ;
+      private int[] P008X2_A497FEIDDocOriginalNro ;
       private bool[] P008X2_n497FEIDDocOriginalNro ;
       private string[] P008X2_A496FEIDDocOriginalSerie ;
       private bool[] P008X2_n496FEIDDocOriginalSerie ;
@@ -960,7 +960,7 @@ namespace GeneXus.Programs {
                   ((bool[]) buf[35])[0] = rslt.wasNull(19);
                   ((short[]) buf[36])[0] = rslt.getShort(20);
                   ((bool[]) buf[37])[0] = rslt.wasNull(20);
-                  ((short[]) buf[38])[0] = rslt.getShort(21);
+                  ((int[]) buf[38])[0] = rslt.getInt(21);
                   ((bool[]) buf[39])[0] = rslt.wasNull(21);
                   ((string[]) buf[40])[0] = rslt.getString(22, 2);
                   ((bool[]) buf[41])[0] = rslt.wasNull(22);

@@ -4,7 +4,7 @@ CREATE TABLE FAIdDocC (
    FEIDDocNro INT NOT NULL,
    FEIDDocOriginalTipoCFE SMALLINT NULL,
    FEIDDocOriginalSerie CHAR(2) NULL,
-   FEIDDocOriginalNro SMALLINT NULL,
+   FEIDDocOriginalNro INT NULL,
    PRIMARY KEY (FEIDDocTipoCFE, FEIDDocSerie, FEIDDocNro)
 );
 
